@@ -63,8 +63,7 @@ namespace UnityEngine
 		static void Call(MonoBehaviour b, string message, params object[] args)
 		{
 			var method = b.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-			try { method?.Invoke(b, args); }
-			catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Throw(e.InnerException); }
+			method?.Invoke(b, BindingFlags.DoNotWrapExceptions, null, args, null);
 		}
 	}
 
