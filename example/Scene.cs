@@ -19,6 +19,7 @@ public class Scene
 		var textbox = max.AddComponent<Textbox>();
 		textbox.myTextbox = Blank("textbox");
 		textbox.myFont = new Font { name = "font" };
+		textbox.myNewGuiStyle = new GUIStyle();
 		textbox.enabled = false;
 		max.AddComponent<DialogueScript>().enabled = false;
 		var controlPanel = max.AddComponent<ControlPanel>();

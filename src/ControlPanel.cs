@@ -20,11 +20,7 @@ public class ControlPanel : MonoBehaviour
 	void OnGUI ()
 	{
 		GUI.depth = -2;
-		// Assigns the style before it is reset below, so each frame the skin takes the value left
-		// by the previous frame.
 		GUI.skin.button = myNewGuiStyle;
-		
-		myNewGuiStyle = GUIStyle.none;
 		
 		// The arrow buttons only draw; turning is read from the pointer in Update.
 		if (GUI.RepeatButton(new Rect(Screen.width/7, Screen.height/3, Screen.width/8,Screen.height/8), LeftArrow))
@@ -42,8 +38,8 @@ public class ControlPanel : MonoBehaviour
 		CharacterController characterController = (CharacterController)GetComponent(typeof(CharacterController));
 		Vector3 mp = Input.mousePosition;
 		
-		// Centre band is 30% to 70% of the width; above a quarter height walks forward.
-		if (mp.x >= 1.5f*Screen.width/5 && mp.x <= 3.5f*Screen.width/5 && Input.GetMouseButton(0) && mp.y >= Screen.height/4)
+		// Centre band is 30% to 70% of the width; above a quarter height walks forward, below the top tenth.
+		if (mp.x >= 1.5f*Screen.width/5 && mp.x <= 3.5f*Screen.width/5 && Input.GetMouseButton(0) && mp.y >= Screen.height/4 && mp.y < 1.8f*Screen.height/2)
 		{
 			// The downward component is scaled by walk speed too, so gravity pulls at gravity
 			// times walk speed per second.
@@ -52,8 +48,7 @@ public class ControlPanel : MonoBehaviour
 			moveDirection *= myWalkSpeed;
 			characterController.Move(moveDirection*Time.deltaTime);
 		}
-		// The top tenth also meets the previous test, so both moves apply in one frame, and speed
-		// adds to 11 + 21.
+		// The top tenth walks faster.
 		if (mp.x >= 1.5f*Screen.width/5 && mp.x <= 3.5f*Screen.width/5 && Input.GetMouseButton(0) && mp.y >= 1.8f*Screen.height/2)
 		{
 			moveDirection = new Vector3(0, (-1*gravity), 1);

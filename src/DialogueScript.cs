@@ -156,8 +156,8 @@ public class DialogueScript : MonoBehaviour
 		
 		if (myDialogueBloc == 0)
 		{
-			// Unity's integer Range leaves out the maximum, so this gives 0 to 19.
-			myRand1 = UnityEngine.Random.Range(0, 20);
+			// Unity's integer Range leaves out the maximum, so this gives 0 to 20.
+			myRand1 = UnityEngine.Random.Range(0, 21);
 			mgetbox.myText = myStringArray2[myRand1];
 			
 			

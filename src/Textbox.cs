@@ -14,10 +14,6 @@ public class Textbox : MonoBehaviour
 	{
 		GUI.depth = -4;
 		
-		// Assigning GUIStyle.none holds a shared instance, so the changes below may reach every
-		// user of that style.
-		myNewGuiStyle =GUIStyle.none;
-		
 		 myNewGuiStyle.normal.textColor =Color.black; 
 		 myNewGuiStyle.font = myFont;
 		 myNewGuiStyle.wordWrap = true;

@@ -31,13 +31,13 @@ public class GameTests
 	}
 
 	[Fact]
-	public void TheRadioShowsOneOfTheFirstTwentyCommandsAfterFiveSeconds()
+	public void TheRadioShowsACommandAfterFiveSeconds()
 	{
 		Click();
 		Wait(4.8f);
 		Assert.Equal("", TextboxText);
 		Wait(0.3f);
-		Assert.Contains(TextboxText, On<DialogueScript>().myStringArray2.Take(20));
+		Assert.Contains(TextboxText, On<DialogueScript>().myStringArray2);
 	}
 
 	[Fact]
@@ -116,7 +116,7 @@ public class GameTests
 			return max.position.z - z;
 		}
 		Assert.Equal(11, Walk(300), 1);
-		Assert.Equal(11 + 21, Walk(580), 1);
+		Assert.Equal(21, Walk(580), 1);
 		Assert.Equal(-11, Walk(100), 1);
 		Assert.Equal(0, max.position.y);
 		scene.Play(100, 300, true, 0, 0, 1);
