@@ -147,7 +147,7 @@ public class DialogueScript : MonoBehaviour
 		myTimer += 1* Time.deltaTime * myTimerSwitch;
 		
 		// Looked up every frame; the Textbox must be on the same object or the text lines throw.
-		Textbox mgetbox = (Textbox)gameObject.GetComponent(typeof(Textbox));
+		Textbox myBox = (Textbox)gameObject.GetComponent(typeof(Textbox));
 		
 		
 		// A new line shows at most once every five seconds of timer time.
@@ -158,7 +158,7 @@ public class DialogueScript : MonoBehaviour
 		{
 			// Unity's integer Range leaves out the maximum, so this gives 0 to 20.
 			myRand1 = UnityEngine.Random.Range(0, 21);
-			mgetbox.myText = myStringArray2[myRand1];
+			myBox.myText = myStringArray2[myRand1];
 			
 			
 			myTimer = 0;
@@ -168,7 +168,7 @@ public class DialogueScript : MonoBehaviour
 		if (myDialogueBloc==1 && myNativeCounter < 8)
 		{
 			myNativeCounter += 1;
-			mgetbox.myText =myStringArray3[myNativeCounter];
+			myBox.myText =myStringArray3[myNativeCounter];
 		
 			myTimer =0;
 		}
