@@ -18,7 +18,7 @@ public class DialogueScript : MonoBehaviour
 	/// </summary>
 	public string[] myStringArray = new string[61];
 	/// <summary>
-	/// Entries 0 to 20; the random pick below never reaches index 20.
+	/// Entries 0 to 20, the commands the random pick below chooses from.
 	/// </summary>
 	public string[] myStringArray2 = new string[21];
 	/// <summary>
